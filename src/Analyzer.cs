@@ -62,18 +62,18 @@ namespace NcTemplateAnalyzer
             //************************
             //  Collect Check Routines
             //************************
-            string checkRoutinesDir = m_ProjectDir + "\\Check Routines\\";
+            string checkRoutinesDir = (m_ProjectDir + "\\Check Routines\\").Replace('\\', Path.DirectorySeparatorChar);
             collectCheckRoutines(checkRoutinesDir, m_CheckRoutines);
             //************************
             //  Collect Templates
             //************************
-            string templateFilesDir = m_ProjectDir + "\\Check Routines\\Templates\\";
+            string templateFilesDir = (m_ProjectDir + "\\Check Routines\\Templates\\").Replace('\\', Path.DirectorySeparatorChar);
             collectPatterns(templateFilesDir, m_Templates);
             //************************
             //  Collect PQI Images
             //************************
             Dictionary<string, Pattern> patterns = new Dictionary<string, Pattern>();
-            string patternFilesDir = m_ProjectDir + "\\Check Routines\\Print Quality Inspection Images\\";
+            string patternFilesDir = (m_ProjectDir + "\\Check Routines\\Print Quality Inspection Images\\").Replace('\\', Path.DirectorySeparatorChar);
             collectPatterns(patternFilesDir, patterns);
             //************************
             //  Analyze Patterns
@@ -93,18 +93,18 @@ namespace NcTemplateAnalyzer
             //************************
             //  Collect Check Routines
             //************************
-            string checkRoutinesDir = projectDir + "\\Check Routines\\";
+            string checkRoutinesDir = (projectDir + "\\Check Routines\\").Replace('\\', Path.DirectorySeparatorChar);
             collectCheckRoutines(checkRoutinesDir, checkRoutines);
             //************************
             //  Collect Templates
             //************************
-            string templateFilesDir = projectDir + "\\Check Routines\\Templates\\";
+            string templateFilesDir = (projectDir + "\\Check Routines\\Templates\\").Replace('\\', Path.DirectorySeparatorChar);
             collectPatterns(templateFilesDir, templates);
             //************************
             //  Collect PQI Images
             //************************
             Dictionary<string, Pattern> patterns = new Dictionary<string, Pattern>();
-            string patternFilesDir = projectDir + "\\Check Routines\\Print Quality Inspection Images\\";
+            string patternFilesDir = (projectDir + "\\Check Routines\\Print Quality Inspection Images\\").Replace('\\', Path.DirectorySeparatorChar);
             collectPatterns(patternFilesDir, patterns);
             //************************
             //  Analyze Patterns
@@ -221,7 +221,7 @@ namespace NcTemplateAnalyzer
 
         private Version GetLanteRa61ProjectVersion(string projectPath)
         {
-            string cfgxPath = projectPath + "\\Configuration\\NC61CFG.DP.CFGX";
+            string cfgxPath = (projectPath + "\\Configuration\\NC61CFG.DP.CFGX").Replace('\\', Path.DirectorySeparatorChar);
             if (!File.Exists(cfgxPath))
                 return null;
 
@@ -281,9 +281,10 @@ namespace NcTemplateAnalyzer
                                 patternsPath = GetStringFromByteArray(byteStream, startPos, nextEndIdentifier + endIdentifier.Length);
                                 // With projectDir "C:\P", "$PROJECTDIR\Check
                                 // Routines\Templates\a.tif" becomes "C:\P\Check
-                                // Routines\Templates\a.tif". That is the same form collectPatterns
+                                // Routines\Templates\a.tif", with the platform's separator in place
+                                // of each backslash. That is the same form collectPatterns
                                 // uses as a key. The key lookup is case-sensitive.
-                                patternsPath = patternsPath.Replace("$PROJECTDIR", projectDir);
+                                patternsPath = patternsPath.Replace("$PROJECTDIR", projectDir).Replace('\\', Path.DirectorySeparatorChar);
                                 Pattern pattern = null;
                                 if (!patterns.ContainsKey(patternsPath))
                                 {
