@@ -62,18 +62,18 @@ namespace NcTemplateAnalyzer
             //************************
             //  Collect Check Routines
             //************************
-            string checkRoutinesDir = (m_ProjectDir + "\\Check Routines\\").Replace('\\', Path.DirectorySeparatorChar);
+            string checkRoutinesDir = m_ProjectDir + "\\Check Routines\\";
             collectCheckRoutines(checkRoutinesDir, m_CheckRoutines);
             //************************
             //  Collect Templates
             //************************
-            string templateFilesDir = (m_ProjectDir + "\\Check Routines\\Templates\\").Replace('\\', Path.DirectorySeparatorChar);
+            string templateFilesDir = m_ProjectDir + "\\Check Routines\\Templates\\";
             collectPatterns(templateFilesDir, m_Templates);
             //************************
             //  Collect PQI Images
             //************************
             Dictionary<string, Pattern> patterns = new Dictionary<string, Pattern>();
-            string patternFilesDir = (m_ProjectDir + "\\Check Routines\\Print Quality Inspection Images\\").Replace('\\', Path.DirectorySeparatorChar);
+            string patternFilesDir = m_ProjectDir + "\\Check Routines\\Print Quality Inspection Images\\";
             collectPatterns(patternFilesDir, patterns);
             //************************
             //  Analyze Patterns
@@ -93,18 +93,18 @@ namespace NcTemplateAnalyzer
             //************************
             //  Collect Check Routines
             //************************
-            string checkRoutinesDir = (projectDir + "\\Check Routines\\").Replace('\\', Path.DirectorySeparatorChar);
+            string checkRoutinesDir = projectDir + "\\Check Routines\\";
             collectCheckRoutines(checkRoutinesDir, checkRoutines);
             //************************
             //  Collect Templates
             //************************
-            string templateFilesDir = (projectDir + "\\Check Routines\\Templates\\").Replace('\\', Path.DirectorySeparatorChar);
+            string templateFilesDir = projectDir + "\\Check Routines\\Templates\\";
             collectPatterns(templateFilesDir, templates);
             //************************
             //  Collect PQI Images
             //************************
             Dictionary<string, Pattern> patterns = new Dictionary<string, Pattern>();
-            string patternFilesDir = (projectDir + "\\Check Routines\\Print Quality Inspection Images\\").Replace('\\', Path.DirectorySeparatorChar);
+            string patternFilesDir = projectDir + "\\Check Routines\\Print Quality Inspection Images\\";
             collectPatterns(patternFilesDir, patterns);
             //************************
             //  Analyze Patterns
@@ -135,7 +135,7 @@ namespace NcTemplateAnalyzer
         {
             // The "*.chr*" filter matches any extension that starts with chr. A missing folder
             // makes GetFiles throw.
-            string[] checkRoutinePaths = Directory.GetFiles(checkRoutinesDir, "*.chr*", SearchOption.AllDirectories);
+            string[] checkRoutinePaths = Directory.GetFiles(checkRoutinesDir.Replace('\\', Path.DirectorySeparatorChar), "*.chr*", SearchOption.AllDirectories);
             if (checkRoutinePaths.Count() == 0)
                 throw new Exception("No check routines found. Is this a valid LanteRa project directory?");
 
@@ -155,7 +155,7 @@ namespace NcTemplateAnalyzer
         {
             // The "_UNUSED" check is case-sensitive and applies to the whole path, so a folder
             // with that name excludes everything beneath it.
-            string[] patternPaths = Directory.GetFiles(patternFilesDir, "*.tif", SearchOption.AllDirectories).Where(d => !d.Contains("_UNUSED")).ToArray();
+            string[] patternPaths = Directory.GetFiles(patternFilesDir.Replace('\\', Path.DirectorySeparatorChar), "*.tif", SearchOption.AllDirectories).Where(d => !d.Contains("_UNUSED")).ToArray();
             foreach (string d in patternPaths)
             {
                 var pattern = new Pattern(d);

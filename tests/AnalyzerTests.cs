@@ -24,7 +24,7 @@ namespace NcTemplateAnalyzer.Tests
 
         /// <summary>
         /// r1.chr names a.tif and missing.tif, r2.chr names a.tif; b.tif is unused and
-        /// _UNUSED/c.tif excluded. A null header leaves the config without one.
+        /// _UNUSED/c.tif excluded. A null version leaves the config without a header.
         /// </summary>
         protected string MakeProject(string version, bool withRoutines = true)
         {
