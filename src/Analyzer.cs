@@ -263,7 +263,7 @@ namespace NcTemplateAnalyzer
                     }
 
                 //Find pattern- and template-file usage inside check routine file
-                using (FileStream filestream = new FileStream(checkRoutineEntry.Key, FileMode.Open))
+                using (FileStream filestream = new FileStream(checkRoutineEntry.Key, FileMode.Open, FileAccess.Read))
                 {
                     using (BinaryReader binReader = new BinaryReader(filestream))
                     {

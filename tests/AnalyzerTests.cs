@@ -62,8 +62,11 @@ namespace NcTemplateAnalyzer.Tests
             string projectDir = MakeProject("6.1.0");
             var checkRoutines = new Dictionary<string, CheckRoutine>();
             var templates = new Dictionary<string, Pattern>();
+            string r1 = Path.Combine(projectDir, "Check Routines", "r1.chr");
 
-            new Analyzer().Analyze(projectDir, checkRoutines, templates);
+            // Another program holds r1.chr open and shares it for reading only.
+            using (new FileStream(r1, FileMode.Open, FileAccess.Read, FileShare.Read))
+                new Analyzer().Analyze(projectDir, checkRoutines, templates);
 
             CollectionAssert.AreEqual(new[] { "r1.chr: a.tif, missing.tif", "r2.chr: a.tif" },
                 checkRoutines.Values.Select(c => Links(c.FileName, c.Templates.Select(t => t.FileName))).OrderBy(s => s));
