@@ -16,22 +16,22 @@ namespace NcTemplateAnalyzer
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmInfo));
-            this.label1 = new System.Windows.Forms.Label();
+            this.m_lblDescription = new System.Windows.Forms.Label();
             this.m_lblCopyright = new System.Windows.Forms.Label();
             this.m_lblCopyrightValue = new System.Windows.Forms.Label();
             this.m_picLogo = new System.Windows.Forms.PictureBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.m_btnOk = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.m_picLogo)).BeginInit();
             this.SuspendLayout();
             // 
-            // label1
+            // m_lblDescription
             // 
-            this.label1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.label1.Location = new System.Drawing.Point(12, 75);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(458, 112);
-            this.label1.TabIndex = 0;
-            this.label1.Text = resources.GetString("label1.Text");
+            this.m_lblDescription.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.m_lblDescription.Location = new System.Drawing.Point(12, 75);
+            this.m_lblDescription.Name = "m_lblDescription";
+            this.m_lblDescription.Size = new System.Drawing.Size(458, 112);
+            this.m_lblDescription.TabIndex = 0;
+            this.m_lblDescription.Text = resources.GetString("m_lblDescription.Text");
             // 
             // m_lblCopyright
             // 
@@ -64,23 +64,23 @@ namespace NcTemplateAnalyzer
             this.m_picLogo.TabIndex = 8;
             this.m_picLogo.TabStop = false;
             // 
-            // button1
+            // m_btnOk
             // 
-            this.button1.Location = new System.Drawing.Point(383, 224);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(87, 23);
-            this.button1.TabIndex = 11;
-            this.button1.Text = "OK";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.m_btnOk.Location = new System.Drawing.Point(383, 224);
+            this.m_btnOk.Name = "m_btnOk";
+            this.m_btnOk.Size = new System.Drawing.Size(87, 23);
+            this.m_btnOk.TabIndex = 11;
+            this.m_btnOk.Text = "OK";
+            this.m_btnOk.UseVisualStyleBackColor = true;
+            this.m_btnOk.Click += new System.EventHandler(this.m_btnOk_Click);
             // 
             // FrmInfo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(482, 259);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.m_btnOk);
+            this.Controls.Add(this.m_lblDescription);
             this.Controls.Add(this.m_lblCopyright);
             this.Controls.Add(this.m_lblCopyrightValue);
             this.Controls.Add(this.m_picLogo);
@@ -97,10 +97,10 @@ namespace NcTemplateAnalyzer
 
         }
 
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label m_lblDescription;
         private System.Windows.Forms.Label m_lblCopyright;
         private System.Windows.Forms.Label m_lblCopyrightValue;
         private System.Windows.Forms.PictureBox m_picLogo;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button m_btnOk;
     }
 }

@@ -10,7 +10,7 @@ namespace NcTemplateAnalyzer
             InitializeComponent();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void m_btnOk_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -18,7 +18,7 @@ namespace NcTemplateAnalyzer
         private void FrmInfo_Load(object sender, EventArgs e)
         {
             // Takes the year from the clock each time the form loads, replacing the designer text.
-            m_lblCopyrightValue.Text = String.Format("© {0} LanteRa GmbH", DateTime.Now.Year.ToString());
+            m_lblCopyrightValue.Text = String.Format("© {0} LanteRa GmbH", DateTime.Now.Year);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace NcTemplateAnalyzer.Tests
                 frmInfo.Show();
 
                 Assert.IsNotNull(Find<PictureBox>(frmInfo, "m_picLogo").Image);
-                Assert.IsNotEmpty(Find<Label>(frmInfo, "label1").Text);
+                Assert.IsNotEmpty(Find<Label>(frmInfo, "m_lblDescription").Text);
                 StringAssert.Contains(DateTime.Now.Year.ToString(), Find<Label>(frmInfo, "m_lblCopyrightValue").Text);
             }
         }
