@@ -15,7 +15,7 @@ namespace NcTemplateAnalyzer
     /// </summary>
     public class Analyzer
     {
-        private double m_ProgressPercentage = 0f;
+        private double m_ProgressPercentage = 0;
         private string m_ProjectDir;
         private Dictionary<string, CheckRoutine> m_CheckRoutines;
         private Dictionary<string, Pattern> m_Templates;
@@ -78,12 +78,12 @@ namespace NcTemplateAnalyzer
             //************************
             //  Analyze Patterns
             //************************
-            m_ProgressPercentage = 0f;
+            m_ProgressPercentage = 0;
             // Using 101 instead of 100 makes the summed steps reach at least 100 despite
             // floating-point error before truncation. For example, 3 routines give a step of
             // 33.67, and the total after the last one is 101. Count is never zero here because
             // collectCheckRoutines throws when it finds no files.
-            double progressStep = 101f / m_CheckRoutines.Count;
+            double progressStep = 101.0 / m_CheckRoutines.Count;
             analyzePatterns(m_ProjectDir, progressStep, m_CheckRoutines, m_Templates, patternsPath, startIdentifier, endIdentifier, backgroundWorker, e);
         }
 
@@ -109,8 +109,8 @@ namespace NcTemplateAnalyzer
             //************************
             //  Analyze Patterns
             //************************
-            m_ProgressPercentage = 0f;
-            double progressStep = 101f / checkRoutines.Count;
+            m_ProgressPercentage = 0;
+            double progressStep = 101.0 / checkRoutines.Count;
             string patternsPath = string.Empty;
             string startIdentifier = "$PROJECTDIR\\Check Routines\\Templates\\";
             string endIdentifier = ".tif";
